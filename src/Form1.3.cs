@@ -1,5 +1,4 @@
 using AccessHelper;
-using O2S.Components.PDFRender4NET;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -6,7 +6,6 @@ using System.Management;
 using System.Windows.Forms;
 using ZXing;
 using ZXing.Common;
-using O2S.Components.PDFRender4NET;
 using System.IO.Ports;
 using Spire.Pdf;
 

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using zxing;
-using zxing.qrcode;
 using System.Xml.XPath;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using AccessHelper;
 using Spire.Pdf;
 

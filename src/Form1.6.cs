@@ -7,8 +7,6 @@ using System.Management;
 using System.Media;
 using System.Windows.Forms;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.General;
 using System.Drawing.Drawing2D;
 
 namespace EleInvoicePrint

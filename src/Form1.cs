@@ -11,7 +11,6 @@ using AccessHelper;
 using ExcelHelper;
 using Microsoft.Win32;
 using NPOI.SS.UserModel;
-using O2S.Components.PDFRender4NET;
 using Spire.Pdf;
 using Utility.GetNetTime;
 using ZXing;
@@ -307,6 +306,57 @@ namespace EleInvoicePrint
         ///     系统参数数据库连接密码
         /// </summary>
         public string DbPsw = "YOUR_DB_PASSWORD";
+
+        /// <summary>
+        ///     发票记录数据库文件名
+        /// </summary>
+        public const string RecordDbName = "InvoiceRecord.mdb";
+
+        /// <summary>
+        ///     系统参数数据库文件名
+        /// </summary>
+        public const string SoftwareConfDbName = "SysConf.mdb";
+
+        /// <summary>
+        ///     试用信息注册表项(HKEY_CURRENT_USER)及其备份项
+        /// </summary>
+        public string RegPath = "Software\\EleInvoicePrint";
+
+        public string RegPathBak = "Software\\EleInvoicePrint\\Bak";
+
+        /// <summary>
+        ///     授权信息中加密锁授权与电脑授权的标识
+        /// </summary>
+        public string UsbKeyValidFlag = "USBKEY";
+
+        public string PcCpuValidFlag = "PCCPU";
+
+        /// <summary>
+        ///     加密锁设备路径及ID
+        /// </summary>
+        public string DevicePath = string.Empty;
+
+        public string keyid = string.Empty;
+
+        public string RepeatFiles = AppDomain.CurrentDomain.BaseDirectory + "cfg/RepeatFiles.txt";
+
+        public string CanNotRecognizeFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/CanNotRecognizeFile.txt";
+
+        /// <summary>
+        ///     票据分类、报销部门及导出模板配置文件
+        /// </summary>
+        public string pjflCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/pjfl.txt";
+
+        public string bxbmCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/bxbm.txt";
+
+        public string outItemsCfgFike = AppDomain.CurrentDomain.BaseDirectory + "cfg/outItems.txt";
+
+        public bool fExpCfgFileExist;
+
+        /// <summary>
+        ///     当前登录的操作员
+        /// </summary>
+        public UserMsgClass opUserMsg = new UserMsgClass();
 
         public string RecordDbFullName = AppDomain.CurrentDomain.BaseDirectory + RecordDbName;
 
