@@ -867,6 +867,7 @@ namespace EleInvoicePrint
                 listBox3.Items.Add(str1);
                 comboBox9.Items.Add(str1);
             }
+            sr1.Dispose();
             comboBox9.Refresh();
 
             #endregion

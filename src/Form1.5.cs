@@ -693,7 +693,7 @@ namespace EleInvoicePrint
 
         private void button41_Click(object sender, EventArgs e)
         {
-            string path = "Report" + System.DateTime.Now.ToString("yyyyMMddhhMMss");
+            string path = "Report" + System.DateTime.Now.ToString("yyyyMMddHHmmss");
             ExcelHelper.ExcelHelp myExcel = new ExcelHelper.ExcelHelp();
             myExcel.DataGridViewExportExcel(path, this.dataGridView1, "Arial", 12);
             myExcel.Dispose();

@@ -264,7 +264,7 @@ namespace EleInvoicePrint
                     comboBox8.SelectedIndex = -1;
                     return;
                 }
-            } else if (comboBox8.Text.Trim().Equals("扫描录入")) {
+            } else if (comboBox8.Text.Trim().Equals("扫码录入")) {
                 if (!opUserMsg.fscanInputPermission) {
                     MessageBox.Show("你没有扫码录入发票信息的权限，请联系管理员！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     comboBox8.SelectedIndex = -1;
@@ -305,7 +305,7 @@ namespace EleInvoicePrint
 
         private void checkBox10_Click(object sender, EventArgs e)
         {
-            if (checkBox9.Checked) {
+            if (checkBox10.Checked) {
                 SystemConfigHelper.WriteConfigData("ItemsSet_xfmc", "Y");
             } else {
                 SystemConfigHelper.WriteConfigData("ItemsSet_xfmc", "N");
@@ -332,7 +332,7 @@ namespace EleInvoicePrint
 
         private void checkBox13_Click(object sender, EventArgs e)
         {
-            if (checkBox12.Checked) {
+            if (checkBox13.Checked) {
                 SystemConfigHelper.WriteConfigData("ItemsSet_bz", "Y");
             } else {
                 SystemConfigHelper.WriteConfigData("ItemsSet_bz", "N");

@@ -106,10 +106,11 @@ namespace EleInvoicePrint.Tests
                     tabs.SelectedTab = page;
         }
 
-        /// <summary>Raises a control's event through its protected On… method.</summary>
+        /// <summary>Shows the pages that hold the control and raises its event through its protected On… method.</summary>
         public void Raise(string name, string onEvent, EventArgs e)
         {
             var control = Get<Control>(name);
+            Show(control);
             control.GetType().GetMethod(onEvent, Any, null, new[] {e.GetType()}, null).Invoke(control, new object[] {e});
             Pump(50);
         }
