@@ -1,7 +1,7 @@
 // Stand-in for ADO Extensions (ADOX, Microsoft ADO Ext. for DDL and Security).
 // Why: ADOX is a Windows-only COM library and cannot be loaded here. The program only uses its Column
-// descriptions to say which tables to create; the SQLite-backed AccessHelper reads Name, Type,
-// DefinedSize and Attributes from these plain classes to build its CREATE TABLE statements.
+// descriptions to say which tables to create; the SQLite-backed AccessHelper reads Name and Type
+// from these plain classes to build its CREATE TABLE statements.
 
 namespace ADOX
 {
