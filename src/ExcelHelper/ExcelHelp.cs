@@ -46,7 +46,7 @@ namespace ExcelHelper
         /// <summary>把工作簿写到 path（已存在则覆盖）。写入出错时抛出异常，由调用方提示。</summary>
         public bool ExportToExcel(string path)
         {
-            using (var fs = new FileStream(LocalPath(path), FileMode.Create, FileAccess.Write))
+            using (var fs = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 book.Write(fs, true);
             }
@@ -63,10 +63,9 @@ namespace ExcelHelper
             IWorkbook wb = null;
             try
             {
-                string path = LocalPath(file);
-                using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    if (Path.GetExtension(path).Equals(".xlsx", StringComparison.OrdinalIgnoreCase))
+                    if (Path.GetExtension(file).Equals(".xlsx", StringComparison.OrdinalIgnoreCase))
                         wb = new XSSFWorkbook(fs);
                     else
                         wb = new HSSFWorkbook(fs);
@@ -82,15 +81,7 @@ namespace ExcelHelper
                 IFormulaEvaluator evaluator = wb.GetCreationHelper().CreateFormulaEvaluator();
                 int colCount = header.LastCellNum;
                 for (int c = 0; c < colCount; c++)
-                {
-                    string name = CellText(header.GetCell(c), formatter, evaluator).Trim();
-                    if (name.Length == 0)
-                        name = "Column" + (c + 1);
-                    string unique = name;
-                    for (int n = 2; dt.Columns.Contains(unique); n++)
-                        unique = name + n;
-                    dt.Columns.Add(unique, typeof(string));
-                }
+                    dt.Columns.Add(CellText(header.GetCell(c), formatter, evaluator).Trim(), typeof(string));
 
                 for (int r = st.FirstRowNum + 1; r <= st.LastRowNum; r++)
                 {
@@ -155,7 +146,7 @@ namespace ExcelHelper
                 {
                     if (!column.Visible)
                         continue;
-                    int width = SetCell(0, outCol, column.HeaderText, style);
+                    SetValue(0, outCol, column.HeaderText, style);
                     int outRow = 1;
                     foreach (DataGridViewRow row in grid.Rows)
                     {
@@ -163,10 +154,9 @@ namespace ExcelHelper
                             continue;
                         object value = row.Cells[column.Index].Value;
                         string text = value == null || value == DBNull.Value ? string.Empty : value.ToString();
-                        width = Math.Max(width, SetCell(outRow, outCol, text, style));
+                        SetValue(outRow, outCol, text, style);
                         outRow++;
                     }
-                    SetCollumWdith(outCol, width + 2);
                     outCol++;
                 }
 
@@ -186,29 +176,11 @@ namespace ExcelHelper
                 obook = null;
         }
 
-        // 写一个单元格，返回其大致显示宽度（汉字按 2 个字符计）。
-        private int SetCell(int row, int col, string text, ICellStyle style)
-        {
-            SetValue(row, col, text, style);
-            int width = 0;
-            foreach (char ch in text)
-                width += ch > 0xFF ? 2 : 1;
-            return width;
-        }
-
         private static string CellText(ICell cell, DataFormatter formatter, IFormulaEvaluator evaluator)
         {
             if (cell == null)
                 return string.Empty;
             return formatter.FormatCellValue(cell, evaluator) ?? string.Empty;
-        }
-
-        // 程序以 "\" 拼接路径；在以 "/" 分隔的系统上换成 "/"。
-        private static string LocalPath(string path)
-        {
-            if (Path.DirectorySeparatorChar == '/' && path != null)
-                return path.Replace('\\', '/');
-            return path;
         }
     }
 }

@@ -20,9 +20,6 @@ namespace System.Management
             "pat", "pse36", "pn", "clflush", "", "dts", "acpi", "mmx", "fxsr", "sse", "sse2", "ss", "ht", "tm", "ia64", "pbe"
         };
 
-        /// <summary>Pre-ARMv7 "CPU architecture" texts of Linux; the MIDR architecture field is the index + 1.</summary>
-        private static readonly string[] OldArmArchitectures = { "4", "4T", "5", "5T", "5TE", "5TEJ", "6TEJ" };
-
         /// <summary>Win32_Processor: ProcessorId, one instance per physical processor.</summary>
         public static List<Dictionary<string, object>> Processors()
         {
@@ -110,14 +107,10 @@ namespace System.Management
             int variant = ParseInt(Value(cpu, "CPU variant"));
             int part = ParseInt(Value(cpu, "CPU part"));
             int revision = ParseInt(Value(cpu, "CPU revision"));
-            string architecture = Value(cpu, "CPU architecture") ?? "";
-            // ARMv7 and later identify themselves through the CPUID scheme: field 0xF.
-            int archField = ParseInt(new string(architecture.TakeWhile(char.IsDigit).ToArray())) >= 7
-                ? 0xF
-                : Array.IndexOf(OldArmArchitectures, architecture) + 1;
-            if (implementer == 0 || archField == 0)
+            if (implementer == 0)
                 return null;
-            uint midr = (uint)((implementer << 24) | (variant << 20) | (archField << 16) | (part << 4) | revision);
+            // ARMv7 and later (all that Mono runs on) identify themselves through the CPUID scheme: field 0xF.
+            uint midr = (uint)((implementer << 24) | (variant << 20) | (0xF << 16) | (part << 4) | revision);
             return midr.ToString("X16");
         }
 
