@@ -718,7 +718,7 @@ namespace EleInvoicePrint
                             timer2.Start();
                             //密码.
                             myAccessHelp = new AccessHelp();
-                            string psw = myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userPsw", "userMsg", "userNo", accountNo);
+                            string psw = myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userPsw", "userMsg", accountNo.Contains("@") && accountNo.Contains(".") ? "userEmail" : "userNo", accountNo);
                             if (!psw.Equals(string.Empty))
                             {
                                 this.textBox28.Text = psw;

@@ -23,6 +23,8 @@ namespace EleInvoicePrint
                 textBox35.Text = dataGridView3.SelectedRows[0].Cells[1].Value.ToString().Trim();
                 //获取当前记录的发票种类
                 textBox33.Text = dataGridView3.SelectedRows[0].Cells[2].Value.ToString().Trim();
+                //获取当前记录的邮箱
+                textBox40.Text = dataGridView3.SelectedRows[0].Cells[3].Value.ToString().Trim();
                 
                 if (dataGridView3.SelectedRows[0].Cells[4].Value.ToString().Trim().Equals("Y")) {
                     checkBox3.Checked = true;

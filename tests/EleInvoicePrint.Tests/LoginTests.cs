@@ -89,6 +89,16 @@ namespace EleInvoicePrint.Tests
                 ui.Enter("textBox28");
                 Assert.True(ui.Shown("tabPage4"));
             }
+
+            AddUser("002", "张三", "123", "zs@qq.com", "YYYY");
+            using (var ui = new Ui())
+                ui.Login("zs@qq.com", "123");
+
+            using (var ui = new Ui())
+            {
+                Assert.Equal("zs@qq.com", ui.Text("textBox27"));
+                Assert.Equal("123", ui.Text("textBox28"));
+            }
         }
 
         [Fact]
