@@ -679,7 +679,6 @@ namespace EleInvoicePrint
                 if (tmpConfData.Length > 0)
                 {
                     //打开软件默认功能.
-                    this.comboBox4.Text = comboBox4.Items[0].ToString();
                     if (tmpConfData.Trim().Equals("manInput"))
                     {
                         this.comboBox8.SelectedIndex = 0;

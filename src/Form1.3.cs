@@ -17,8 +17,6 @@ namespace EleInvoicePrint
         #region 二级菜单栏
         private void button21_Click(object sender, EventArgs e)
         {
-            //禁用跨线程检查
-            Control.CheckForIllegalCrossThreadCalls = false;
             //第一步：创建工作
             QueryInvoiceInfoFromDbBgWorker = new BackgroundWorker();
             //第二步：把想后台做的事情放进去
@@ -53,6 +51,10 @@ namespace EleInvoicePrint
             QueryInvoiceInfoFromDbBgWorker.CancelAsync();
             QueryInvoiceInfoFromDbBgWorker.Dispose();
             QueryInvoiceInfoFromDbBgWorker = null;
+            if (e.Error != null)
+            {
+                MessageBox.Show("查询异常！\r\n" + e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         public void QueryInvoiceInfoFromDbProgressChanged(object sender, ProgressChangedEventArgs e)
         {
@@ -116,35 +118,41 @@ namespace EleInvoicePrint
         }
         public void QueryInvoiceInfoFromDbDoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread and touches controls directly. It relies on
-            // CheckForIllegalCrossThreadCalls being set to false in button21_Click.
-            this.dataGridView1.DataSource = null;
+            // This runs on the worker thread. The grid is cleared and the filter boxes are read
+            // on the UI thread through Invoke.
+            this.Invoke((MethodInvoker)delegate { this.dataGridView1.DataSource = null; });
             myAccessHelp = new AccessHelp();
             DataSet ds = new DataSet();
             AccessMultItems[] multItems = new AccessMultItems[5];
-            multItems[0] = new AccessMultItems();
-            multItems[0].name = "fphm";
-            multItems[0].val = this.textBox34.Text.Trim();
-            multItems[0].fFuzzyQuery = false;
-            multItems[1] = new AccessMultItems();
-            multItems[1].name = "pjfl";
-            multItems[1].val = this.textBox30.Text.Trim();
-            multItems[1].fFuzzyQuery = false;
-            multItems[2] = new AccessMultItems();
-            multItems[2].name = "bxrm";
-            multItems[2].val = this.textBox12.Text.Trim();
-            multItems[2].fFuzzyQuery = false;
-            multItems[3] = new AccessMultItems();
-            multItems[3].name = "bxbm";
-            multItems[3].val = this.comboBox10.Text.Trim();
-            multItems[3].fFuzzyQuery = false;
-            multItems[4] = new AccessMultItems();
-            multItems[4].name = "lrrm";
-            multItems[4].val = this.textBox37.Text.Trim();
-            multItems[4].fFuzzyQuery = false;
+            string timeFrom = string.Empty, timeTo = string.Empty;
+            this.Invoke((MethodInvoker)delegate
+            {
+                multItems[0] = new AccessMultItems();
+                multItems[0].name = "fphm";
+                multItems[0].val = this.textBox34.Text.Trim();
+                multItems[0].fFuzzyQuery = false;
+                multItems[1] = new AccessMultItems();
+                multItems[1].name = "pjfl";
+                multItems[1].val = this.textBox30.Text.Trim();
+                multItems[1].fFuzzyQuery = false;
+                multItems[2] = new AccessMultItems();
+                multItems[2].name = "bxrm";
+                multItems[2].val = this.textBox12.Text.Trim();
+                multItems[2].fFuzzyQuery = false;
+                multItems[3] = new AccessMultItems();
+                multItems[3].name = "bxbm";
+                multItems[3].val = this.comboBox10.Text.Trim();
+                multItems[3].fFuzzyQuery = false;
+                multItems[4] = new AccessMultItems();
+                multItems[4].name = "lrrm";
+                multItems[4].val = this.textBox37.Text.Trim();
+                multItems[4].fFuzzyQuery = false;
+                timeFrom = this.textBox9.Text;
+                timeTo = this.textBox11.Text;
+            });
             // The date range comes from textBox9 and textBox11 as raw text, filtered on the lrrq
             // column. The other five filters are exact matches on trimmed text.
-            ds = myAccessHelp.MultCondGetTabRecordBetweenTime(RecordDbFullName, DbPsw, "record", "lrrq", this.textBox9.Text, this.textBox11.Text, multItems);
+            ds = myAccessHelp.MultCondGetTabRecordBetweenTime(RecordDbFullName, DbPsw, "record", "lrrq", timeFrom, timeTo, multItems);
             // The row count travels in the ProgressPercentage slot, not as a percentage. The
             // DataSet travels as UserState. The handler reads both on the UI thread.
             QueryInvoiceInfoFromDbBgWorker.ReportProgress(ds.Tables[0].Rows.Count, ds);//报告进度
@@ -275,10 +283,13 @@ namespace EleInvoicePrint
 
         private void button13_Click(object sender, EventArgs e)//添加到模板
         {
+            if (this.listBox1.SelectedItem == null)
+            {
+                MessageBox.Show("请先选中要添加的对象！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             try
             {
-                // With nothing selected in listBox1, SelectedItem is null. The exception is
-                // rethrown to the caller unchanged.
                 string strInfo = this.listBox1.SelectedItem.ToString();
                 if (!this.listBox2.Items.Contains(strInfo))
                 {
@@ -307,10 +318,9 @@ namespace EleInvoicePrint
                     MessageBox.Show("“" + strInfo + "”已经添加过，无法重复添加！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-                throw;
+                MessageBox.Show("添加到模板失败！\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -356,14 +366,13 @@ namespace EleInvoicePrint
                 multItem.name = "fphm"; ;
                 // Cells[3] is the invoice number column. Every row with that number is deleted,
                 // not just the one shown.
-                multItem.val = this.dataGridView1.SelectedRows[0].Cells[3].Value.ToString().Trim();
+                multItem.val = this.dataGridView1.SelectedRows[selRows].Cells[3].Value.ToString().Trim();
                 multItem.fFuzzyQuery = false;
                 if (myAccessHelp.MultCondDelTabRecord(RecordDbFullName, DbPsw, "record", new AccessMultItems[] { multItem }))
                 {
-                    // Removing the row makes the next selected row become SelectedRows[0], so each
-                    // pass handles a new row. If a delete fails, the row stays and is tried again.
-                    // The loop still ends after the original selection count.
-                    dataGridView1.Rows.RemoveAt(dataGridView1.SelectedRows[0].Index);//删除表格中的行
+                    // Each pass handles the last selected row not yet tried, so removing it leaves
+                    // the rows before it in place, and a row whose delete fails is not tried again.
+                    dataGridView1.Rows.RemoveAt(dataGridView1.SelectedRows[selRows].Index);//删除表格中的行
                     iRowDe++;
                 }
             }
@@ -453,7 +462,7 @@ namespace EleInvoicePrint
                 // The extension taken here includes its leading dot.
                 string strFileExtention = fileSour.Substring(iDot, fileSour.Length - iDot);
                 string strTmpFullName = AppDomain.CurrentDomain.BaseDirectory + "tmp." + strFileExtention;
-                File.Copy(fileSour, strTmpFullName);
+                File.Copy(fileSour, strTmpFullName, true);
                 iDot = RecordDbName.LastIndexOf(".");
                 string strFileNameLeft = RecordDbName.Substring(0, iDot);
                 string strDesFullName = bakupPath + "\\自动备份\\" + strFileNameLeft + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + strFileExtention;
@@ -486,10 +495,14 @@ namespace EleInvoicePrint
                 }
                 // The QR text is comma-separated. Only fields 1 to 6 are read: type code, invoice
                 // code, invoice number, amount, issue date as yyyyMMdd, and check code. Fewer than
-                // 7 fields goes straight to the "cannot read QR" message.
+                // 7 fields, an amount that is no number or a date that is not yyyyMMdd goes straight
+                // to the "cannot read QR" message.
                 string[] str = this.textBox1.Text.Trim().Split(',');
                 float tax = 0;
-                if (str.Length >= 7)
+                float amount;
+                DateTime tryValueDateTime;
+                if (str.Length >= 7 && float.TryParse(str[4], out amount)
+                    && DateTime.TryParseExact(str[5], "yyyyMMdd", CultureInfo.CurrentCulture, DateTimeStyles.None, out tryValueDateTime))
                 {
                     // Only the type codes "10", "04" and "01" are mapped. Any other code leaves
                     // comboBox5 as it was.
@@ -508,9 +521,6 @@ namespace EleInvoicePrint
                     this.textBox5.Text = str[2];//发票代码
                     this.textBox13.Text = str[3];//发票号码
                     this.textBox14.Text = str[4];//发票金额
-                    // ParseExact throws on a date that is not exactly 8 digits. This line sits
-                    // outside the try below, so a bad date is not caught here.
-                    DateTime tryValueDateTime = DateTime.ParseExact(str[5], "yyyyMMdd", CultureInfo.CurrentCulture); ;
                     this.textBox21.Text = tryValueDateTime.ToString("yyyy年MM月dd日"); //开票日期
                     this.textBox23.Text = str[6];//校验码
                     float taxRate = 0;

@@ -256,8 +256,11 @@ namespace EleInvoicePrint
 				}
 				
 			}
-			catch (Exception)
-			{ }
+			catch (Exception ex)
+			{
+				listBox3.Items.Remove(textBox16.Text.Trim());
+				MessageBox.Show("添加失败！\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		/// <summary>
@@ -426,7 +429,7 @@ namespace EleInvoicePrint
 				myAccessHelp = null;
 				return;
 			}
-			String oldBxrm = dataGridView2.SelectedRows[0].Cells[0].Value.ToString();
+			String oldBxrm = myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, this.DbPsw, "bxrm", "bxr_msg", "bxrgh", textBox24.Text.Trim());
 
 			AccessHelper.AccessItem[] accessItem = new AccessHelper.AccessItem[3];
 			for (int i = 0; i < 3; i++)
@@ -499,25 +502,26 @@ namespace EleInvoicePrint
 			//逐条删除
 			int count = dataGridView2.SelectedRows.Count;
 			int successDelCount = 0;
-			// count is fixed before the loop. Each pass works on SelectedRows[0]. A successful
-			// delete removes that row from the grid, which moves the next selected row to index 0.
+			// count is fixed before the loop. Each pass works on the last selected row not yet
+			// tried, SelectedRows[count]: a successful delete removes that row from the grid and
+			// leaves the rows before it in place, and a failed one is not tried again.
 			// Cells[1] is taken as the 工号 and Cells[0] as the name.
 			while (count > 0)
 			{
 				count -= 1;
 				accessMItems = new AccessHelper.AccessMultItems();
 				accessMItems.name = "bxrgh";
-				accessMItems.val = dataGridView2.SelectedRows[0].Cells[1].Value.ToString().Trim();
+				accessMItems.val = dataGridView2.SelectedRows[count].Cells[1].Value.ToString().Trim();
 				accessMItems.fFuzzyQuery = false;
 
 				if (myAccessHelp.MultCondDelTabRecord(SoftwareConfDbFullName, this.DbPsw, "bxr_msg", new AccessHelper.AccessMultItems[] { accessMItems }))
 				{
 					//查询菜单中要删除对应的条目
-					comboBox7.Items.Remove(dataGridView2.SelectedRows[0].Cells[0].Value.ToString());
+					comboBox7.Items.Remove(dataGridView2.SelectedRows[count].Cells[0].Value.ToString());
 					comboBox7.Refresh();
 
 					//DataGridView中删除选定的项目
-					dataGridView2.Rows.RemoveAt(dataGridView2.SelectedRows[0].Index);
+					dataGridView2.Rows.RemoveAt(dataGridView2.SelectedRows[count].Index);
 					successDelCount += 1;
 				}
 			}
@@ -758,7 +762,7 @@ namespace EleInvoicePrint
 					sfkd += 1;
 					//配置录入界面对应下拉框菜单
 					comboBox7.Items.Add(dt.Rows[i][0].ToString());
-                    comboBox12.Items.Add(dt.Rows[i][3].ToString());
+                    if (!comboBox12.Items.Contains(dt.Rows[i][3].ToString())) comboBox12.Items.Add(dt.Rows[i][3].ToString());
                 }
 			}
 

@@ -255,7 +255,7 @@ namespace EleInvoicePrint
             ai[0].name = "userName";
             ai[0].val = textBox35.Text.Trim();
             ai[1].name = "userPsw";
-            ai[1].val = textBox33.Text.Trim();
+            ai[1].val = textBox33.Text.Trim().Equals(string.Empty) ? myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userPsw", "userMsg", "userNo", textBox36.Text.Trim()) : textBox33.Text.Trim();
             ai[2].name = "userEmail";
             ai[2].val = textBox40.Text.Trim();
 
@@ -320,11 +320,11 @@ namespace EleInvoicePrint
                 selRows--;
                 m = new AccessMultItems();
                 m.name = "userNo";
-                m.val = this.dataGridView3.SelectedRows[0].Cells[0].Value.ToString().Trim();
+                m.val = this.dataGridView3.SelectedRows[selRows].Cells[0].Value.ToString().Trim();
                 m.fFuzzyQuery = false;
                 if (myAccessHelp.MultCondDelTabRecord(SoftwareConfDbFullName, DbPsw, "userMsg", new AccessMultItems[] { m }))
                 {
-                    dataGridView3.Rows.RemoveAt(dataGridView3.SelectedRows[0].Index);
+                    dataGridView3.Rows.RemoveAt(dataGridView3.SelectedRows[selRows].Index);
                     result++;
                 }
             }
@@ -373,7 +373,8 @@ namespace EleInvoicePrint
             myAccessHelp = new AccessHelper.AccessHelp();
             if (!textBox43.Text.Trim().Equals(string.Empty))
             {
-                if(!myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userNo", "userMsg", "userEmail", textBox43.Text.Trim()).Equals(string.Empty))
+                string bindNo = myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userNo", "userMsg", "userEmail", textBox43.Text.Trim());
+                if(!bindNo.Equals(string.Empty) && !bindNo.Equals(label45.Text.Trim()))
                 {
                     MessageBox.Show("该邮箱已绑定，请联系管理员解绑或绑定其他邮箱！",
                             "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -650,8 +651,10 @@ namespace EleInvoicePrint
                         "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.listBox4.Items.Remove(textBox39.Text.Trim());
+                MessageBox.Show("添加失败！\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -733,7 +736,7 @@ namespace EleInvoicePrint
                 float b = 0;//当前税率
                 string s = "";//String类型的含税金额
                 int c = 0;//当前value值所在的位置
-                if (textBox14.Text.Trim().Equals(string.Empty))
+                if (!float.TryParse(textBox14.Text.Trim(), out a))
                 {
                     textBox22.Text = string.Empty;
                     textBox15.Text = string.Empty;//税额清空

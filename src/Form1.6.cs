@@ -95,7 +95,7 @@ namespace EleInvoicePrint
                 }
 
                 //当不含税金额不为空时则根据税率与不含税金额计算税额
-                if (!textBox14.Text.Trim().Equals(string.Empty)) {
+                if (float.TryParse(textBox14.Text.Trim(), out rate)) {
                     rate = taxAmount * float.Parse(textBox14.Text.Trim());
                     textBox15.Text = rate.ToString("f2");
                     rate = rate + float.Parse(textBox14.Text.Trim());
@@ -215,9 +215,13 @@ namespace EleInvoicePrint
         {
             e.DrawBackground();
             e.DrawFocusRectangle();
+            if (e.Index < 0) return;
             StringFormat strFmt = new StringFormat();
             strFmt.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(listBox4.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds, strFmt);
+            SolidBrush brush = new SolidBrush(e.ForeColor);
+            e.Graphics.DrawString(listBox4.Items[e.Index].ToString(), e.Font, brush, e.Bounds, strFmt);
+            brush.Dispose();
+            strFmt.Dispose();
         }
 
         private void listBox4_MeasureItem(object sender, MeasureItemEventArgs e)
@@ -229,9 +233,13 @@ namespace EleInvoicePrint
         {
             e.DrawBackground();
             e.DrawFocusRectangle();
+            if (e.Index < 0) return;
             StringFormat strFmt = new StringFormat();
             strFmt.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(listBox3.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds, strFmt);
+            SolidBrush brush = new SolidBrush(e.ForeColor);
+            e.Graphics.DrawString(listBox3.Items[e.Index].ToString(), e.Font, brush, e.Bounds, strFmt);
+            brush.Dispose();
+            strFmt.Dispose();
         }
 
         private void listBox3_MeasureItem(object sender, MeasureItemEventArgs e)
@@ -429,10 +437,12 @@ namespace EleInvoicePrint
                     images[0].Save(ms, ImageFormat.Png);
                     content = ReadQRCode(ms);
                     ms.Flush();
+                    ms.Dispose();
+                    foreach (System.Drawing.Image image in images) image.Dispose();
                     if (content != string.Empty) {
                         try {
                             string[] sarr = content.Split(',');
-                            if (sarr.Length >= 6) {
+                            if (sarr.Length >= 7) {
                                 if (sarr[1].Trim() == "10") {
                                     this.comboBox5.Text = "增值税电子普通发票";
                                 } else if (sarr[1].Trim() == "04") {
@@ -464,6 +474,7 @@ namespace EleInvoicePrint
                 strpdf = getPdfFullContent(fileFullName);
             } catch (Exception ex) {
                 MessageBox.Show("获取PDF文件上的信息失败!\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                pdf.Close();
                 return;
             }
             //释放PDF文件信息

@@ -613,14 +613,15 @@ namespace EleInvoicePrint
 
         private string getPdfFullContent(string pdfFile)
         {
-            var document = new PdfDocument();
-            document.LoadFromFile(pdfFile);
-            var stringBuilder = new StringBuilder();
-            // Page texts are joined with no separator, so the end of one page runs straight into
-            // the start of the next.
-            foreach (PdfPageBase pdfPageBase in document.Pages) stringBuilder.Append(pdfPageBase.ExtractText());
-            document.Dispose();
-            return stringBuilder.ToString();
+            using (var document = new PdfDocument())
+            {
+                document.LoadFromFile(pdfFile);
+                var stringBuilder = new StringBuilder();
+                // Page texts are joined with no separator, so the end of one page runs straight into
+                // the start of the next.
+                foreach (PdfPageBase pdfPageBase in document.Pages) stringBuilder.Append(pdfPageBase.ExtractText());
+                return stringBuilder.ToString();
+            }
         }
 
         private string ReadQRCode(Stream stream)

@@ -153,9 +153,17 @@ namespace EleInvoicePrint.Tests
                 ui.Set("textBox1", string.Format(Scan, "12345678", "100.00"));
                 ui.Enter("textBox1");
                 Assert.StartsWith("本张发票已报销过！相关信息如下：", ui.Last);
-                ui.Set("textBox1", "01,10,044001900111,12345678,100.00,20190707");
-                ui.Enter("textBox1");
-                Assert.StartsWith("获取二维码信息失败！", ui.Last);
+                ui.Get<ComboBox>("comboBox6").SelectedIndex = 0;
+                foreach (var line in new[]
+                {
+                    "01,10,044001900111,12345678,100.00,20190707", string.Format(Scan, "33333333", "1OO.00"),
+                    string.Format(Scan, "33333333", "100.00").Replace("20190707", "2019-07-07")
+                })
+                {
+                    ui.Set("textBox1", line);
+                    ui.Enter("textBox1");
+                    Assert.StartsWith("获取二维码信息失败！", ui.Last);
+                }
 
                 ui.Click("button40");
                 LoginTests.AddUser("002", "张三", "1", "", "YNYY");
@@ -185,6 +193,11 @@ namespace EleInvoicePrint.Tests
                     ui.Raise("textBox14", "OnKeyPress", key);
                     Assert.Equal(c.Substring(2), key.Handled.ToString());
                 }
+
+                ui.Type("textBox14", "1OO");
+                Assert.Equal("|", Fields(ui, "textBox15", "textBox22"));
+                ui.Get<ComboBox>("comboBox6").SelectedIndex = 1;
+                Assert.Equal("|", Fields(ui, "textBox15", "textBox22"));
 
                 ui.Raise("textBox21", "OnClick", EventArgs.Empty);
                 var picker = ui.Get<DateTimePicker>("dateTimePicker2");

@@ -49,6 +49,7 @@ namespace EleInvoicePrint.Tests
         {
             using (var ui = Ledger())
             {
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Pick(ui, "dateTimePicker1", "textBox9", DateTime.Today);
                 Pick(ui, "dateTimePicker3", "textBox11", DateTime.Today);
                 Query(ui);
@@ -78,6 +79,7 @@ namespace EleInvoicePrint.Tests
                 ui.Click("button22");
                 Assert.Equal("", ui.Text("textBox9") + ui.Text("textBox11"));
                 Assert.Null(grid.DataSource);
+                Assert.True(Control.CheckForIllegalCrossThreadCalls);
             }
         }
 

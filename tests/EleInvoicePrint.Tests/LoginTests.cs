@@ -114,7 +114,8 @@ namespace EleInvoicePrint.Tests
                     new[] {"admin", "a1", "a2", "", "新密码两次输入的不一致！"},
                     new[] {"admin", "a1", "a1", "zs@qq.com", "该邮箱已绑定，请联系管理员解绑或绑定其他邮箱！"},
                     new[] {"wrong", "a1", "a1", "", "旧密码错误！\r\n"},
-                    new[] {"admin", "a1", "a1", "ad@163.com", "更改成功！\r\n"}
+                    new[] {"admin", "a1", "a1", "ad@163.com", "更改成功！\r\n"},
+                    new[] {"a1", "a2", "a2", "ad@163.com", "更改成功！\r\n"}
                 })
                 {
                     ui.Set("textBox29", c[0]);
@@ -126,7 +127,7 @@ namespace EleInvoicePrint.Tests
                 }
 
                 var admin = Ui.Table("SysConf.mdb", "SELECT userPsw, userEmail FROM userMsg WHERE userNo = '001'").Rows[0];
-                Assert.Equal("a1 ad@163.com", admin[0] + " " + admin[1]);
+                Assert.Equal("a2 ad@163.com", admin[0] + " " + admin[1]);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -64,6 +65,11 @@ namespace EleInvoicePrint.Tests
             {
                 foreach (var list in new[] {"listBox4", "comboBox10", "comboBox11", "comboBox12"})
                     Assert.Equal(expected, Items(ui, list));
+                // An empty or unselected owner-drawn list box draws with index -1.
+                using (var bitmap = new Bitmap(10, 10))
+                using (var graphics = Graphics.FromImage(bitmap))
+                    foreach (var list in new[] {"listBox3", "listBox4"})
+                        ui.Raise(list, "OnDrawItem", new DrawItemEventArgs(graphics, ui.Form.Font, Rectangle.Empty, -1, DrawItemState.None));
             }
         }
 
@@ -109,8 +115,10 @@ namespace EleInvoicePrint.Tests
                 Assert.False(ui.Get<Button>("button48").Enabled || ui.Get<TextBox>("textBox5").Enabled);
             }
 
+            SystemConfigHelper.WriteConfigData("PrintColor", "黑白");
             using (var ui = new Ui())
             {
+                Assert.Equal("黑白", ui.Text("comboBox4"));
                 ui.PumpUntil(() => !ui.Get<Timer>("timer1").Enabled, 3000);
                 Assert.Equal("扫码录入", ui.Text("comboBox8"));
                 Assert.True(ui.Get<Button>("button34").Enabled);
@@ -130,6 +138,9 @@ namespace EleInvoicePrint.Tests
                 }
 
                 Assert.Equal("“发票号码”已经添加过，无法重复添加！", ui.Last);
+                items.SelectedItem = null;
+                ui.Raise("button13", "OnClick", EventArgs.Empty);
+                Assert.Equal("请先选中要添加的对象！", ui.Last);
             }
 
             Assert.Equal(new[] {"发票号码", "开票金额"}, File.ReadAllLines(Ui.Dir + "cfg/outItems.txt"));

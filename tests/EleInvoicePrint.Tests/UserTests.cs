@@ -52,6 +52,9 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("更改成功！\r\n", ui.Last);
                 Assert.Equal("YYNN", Rights("002"));
                 Assert.Equal("zs@qq.com", Ui.Table("SysConf.mdb", "SELECT userEmail FROM userMsg WHERE userNo = '002'").Rows[0][0]);
+                ui.Set("textBox33", "");
+                ui.Click("button39");
+                Assert.Equal("123", Ui.Table("SysConf.mdb", "SELECT userPsw FROM userMsg WHERE userNo = '002'").Rows[0][0]);
 
                 grid.Rows[0].Selected = true;
                 ui.Click("button38");
