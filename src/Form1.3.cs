@@ -119,14 +119,15 @@ namespace EleInvoicePrint
         public void QueryInvoiceInfoFromDbDoWork(object sender, DoWorkEventArgs e)
         {
             // This runs on the worker thread. The grid is cleared and the filter boxes are read
-            // on the UI thread through Invoke.
-            this.Invoke((MethodInvoker)delegate { this.dataGridView1.DataSource = null; });
-            myAccessHelp = new AccessHelp();
+            // on the UI thread through Invoke. The database helper is this method's own, since
+            // handlers on the UI thread set and clear the shared myAccessHelp meanwhile.
+            AccessHelp accessHelp = new AccessHelp();
             DataSet ds = new DataSet();
             AccessMultItems[] multItems = new AccessMultItems[5];
             string timeFrom = string.Empty, timeTo = string.Empty;
             this.Invoke((MethodInvoker)delegate
             {
+                this.dataGridView1.DataSource = null;
                 multItems[0] = new AccessMultItems();
                 multItems[0].name = "fphm";
                 multItems[0].val = this.textBox34.Text.Trim();
@@ -152,14 +153,13 @@ namespace EleInvoicePrint
             });
             // The date range comes from textBox9 and textBox11 as raw text, filtered on the lrrq
             // column. The other five filters are exact matches on trimmed text.
-            ds = myAccessHelp.MultCondGetTabRecordBetweenTime(RecordDbFullName, DbPsw, "record", "lrrq", timeFrom, timeTo, multItems);
+            ds = accessHelp.MultCondGetTabRecordBetweenTime(RecordDbFullName, DbPsw, "record", "lrrq", timeFrom, timeTo, multItems);
             // The row count travels in the ProgressPercentage slot, not as a percentage. The
             // DataSet travels as UserState. The handler reads both on the UI thread.
             QueryInvoiceInfoFromDbBgWorker.ReportProgress(ds.Tables[0].Rows.Count, ds);//报告进度
             // The DataSet is disposed right after ReportProgress, while the grid is bound to its
             // table in the handler.
             ds.Dispose();
-            myAccessHelp = null;
         }
         private void textBox9_MouseClick(object sender, MouseEventArgs e)
         {
