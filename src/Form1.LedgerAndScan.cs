@@ -298,7 +298,7 @@ namespace EleInvoicePrint
                     // one line each.
                     if (true == fExpCfgFileExist)
                     {
-                        StreamWriter sw = new StreamWriter(outItemsCfgFike, true);
+                        StreamWriter sw = new StreamWriter(outItemsCfgFile, true);
                         sw.WriteLine(strInfo);
 
                         sw.Close();
@@ -306,7 +306,7 @@ namespace EleInvoicePrint
                     else
                     {
                         fExpCfgFileExist = true;
-                        StreamWriter sw = File.CreateText(outItemsCfgFike);
+                        StreamWriter sw = File.CreateText(outItemsCfgFile);
                         sw.WriteLine(strInfo);
                         sw.Close();
                     }

@@ -898,7 +898,7 @@ namespace EleInvoicePrint
             #endregion
 
             listBox2.Items.Clear();
-            if (!File.Exists(outItemsCfgFike))
+            if (!File.Exists(outItemsCfgFile))
             {
                 fExpCfgFileExist = false;
             }
@@ -906,7 +906,7 @@ namespace EleInvoicePrint
             {
                 fExpCfgFileExist = true;
                 str1 = null;
-                StreamReader sr = new StreamReader(outItemsCfgFike);
+                StreamReader sr = new StreamReader(outItemsCfgFile);
                 while ((str1 = sr.ReadLine()) != null)
                 {
                     listBox2.Items.Add(str1);

@@ -659,13 +659,13 @@ namespace EleInvoicePrint
 					return;
 				}
 				excelHelp.SetValue(0, 0, "姓名", cs);
-				excelHelp.SetCollumWdith(0, 10);
+				excelHelp.SetColumnWidth(0, 10);
 				excelHelp.SetValue(0, 1, "工号", cs);
-				excelHelp.SetCollumWdith(1, 16);
+				excelHelp.SetColumnWidth(1, 16);
 				excelHelp.SetValue(0, 2, "职位", cs);
-				excelHelp.SetCollumWdith(2, 12);
+				excelHelp.SetColumnWidth(2, 12);
 				excelHelp.SetValue(0, 3, "部门", cs);
-				excelHelp.SetCollumWdith(3, 12);
+				excelHelp.SetColumnWidth(3, 12);
 				// Data starts at row 1 and reads columns 0–3 by position, assumed to be name, 工号,
 				// position, department.
 				for (int i = 0; i < oDs.Tables[0].Rows.Count; i++)

@@ -349,7 +349,7 @@ namespace EleInvoicePrint
 
         public string bxbmCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/bxbm.txt";
 
-        public string outItemsCfgFike = AppDomain.CurrentDomain.BaseDirectory + "cfg/outItems.txt";
+        public string outItemsCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/outItems.txt";
 
         public bool fExpCfgFileExist;
 

@@ -38,7 +38,7 @@ namespace ExcelHelper
         }
 
         /// <summary>设置列宽，单位为字符数。</summary>
-        public void SetCollumWdith(int col, int chars)
+        public void SetColumnWidth(int col, int chars)
         {
             sheet.SetColumnWidth(col, Math.Max(0, Math.Min(chars, 255)) * 256);
         }
