@@ -13,15 +13,15 @@ namespace EleInvoicePrint
 {
     public partial class Form1 : Form
     {
-        #region 取发票类型
+        #region 用户管理：选中用户、清空
         private void dataGridView3_MouseClick(object sender, MouseEventArgs e)
         {
             if (dataGridView3.SelectedRows.Count > 0) {
-                //获取当前记录的记录号
+                //获取当前记录的工号
                 textBox36.Text = dataGridView3.SelectedRows[0].Cells[0].Value.ToString().Trim();
-                //获取当前记录的发票代码
+                //获取当前记录的姓名
                 textBox35.Text = dataGridView3.SelectedRows[0].Cells[1].Value.ToString().Trim();
-                //获取当前记录的发票种类
+                //获取当前记录的密码
                 textBox33.Text = dataGridView3.SelectedRows[0].Cells[2].Value.ToString().Trim();
                 //获取当前记录的邮箱
                 textBox40.Text = dataGridView3.SelectedRows[0].Cells[3].Value.ToString().Trim();
@@ -63,7 +63,7 @@ namespace EleInvoicePrint
         }
         #endregion
 
-        #region 调出PDF文件中指定的发票信息界面
+        #region 官网链接、税额计算与金额输入
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             //指定链接在访问后颜色要变化
@@ -81,33 +81,33 @@ namespace EleInvoicePrint
 
         private void comboBox6_SelectedIndexChanged(object sender, EventArgs e)
         {
-            float rate = 0;
-            float taxAmount = 0;
+            float tax = 0;
+            float taxRate = 0;
             string content = "";
             int idx = 0;
 
             if (!comboBox6.Text.Trim().Equals(string.Empty)) {
                 if (comboBox6.Text.Trim().Equals("不征税")) {
-                    taxAmount = 0;
+                    taxRate = 0;
                 } else {
                     idx = comboBox6.Text.LastIndexOf("%");
-                    taxAmount = int.Parse(comboBox6.Text.Substring(0, idx)) / 100f;
+                    taxRate = int.Parse(comboBox6.Text.Substring(0, idx)) / 100f;
                 }
 
                 //当不含税金额不为空时则根据税率与不含税金额计算税额
-                if (float.TryParse(textBox14.Text.Trim(), out rate)) {
-                    rate = taxAmount * float.Parse(textBox14.Text.Trim());
-                    textBox15.Text = rate.ToString("f2");
-                    rate = rate + float.Parse(textBox14.Text.Trim());
-                    content = rate.ToString("f2");
+                if (float.TryParse(textBox14.Text.Trim(), out tax)) {
+                    tax = taxRate * float.Parse(textBox14.Text.Trim());
+                    textBox15.Text = tax.ToString("f2");
+                    tax = tax + float.Parse(textBox14.Text.Trim());
+                    content = tax.ToString("f2");
                     idx = content.IndexOf(".");
                     string v = content.Substring(idx + 2, 1);
                     if (checkBox1.Checked) {
                         if (v.Equals("9")) {
-                            textBox22.Text = (rate + 0.01).ToString("f2");
+                            textBox22.Text = (tax + 0.01).ToString("f2");
                             textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(textBox14.Text.Trim())).ToString("f2");
                         } else if (v.Equals("1")) {
-                            textBox22.Text = (rate - 0.01).ToString("f2");
+                            textBox22.Text = (tax - 0.01).ToString("f2");
                             textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(textBox14.Text.Trim())).ToString("f2");
                         } else {
                             textBox22.Text = content;

@@ -273,8 +273,8 @@ namespace EleInvoicePrint
 			if (listBox3.SelectedItems.Count > 0)
 			{
                 //将选中的项从listbox3里移除
-                String bxrm = listBox3.SelectedItem.ToString();
-				listBox3.Items.Remove(bxrm);
+                String pjflmc = listBox3.SelectedItem.ToString();
+				listBox3.Items.Remove(pjflmc);
                 
                 //将票据分类文件清空
                 File.WriteAllText(pjflCfgFile, string.Empty);
@@ -288,7 +288,7 @@ namespace EleInvoicePrint
                 sw.Close();
 				
                 //配置录入界面对应下拉框菜单
-                comboBox9.Items.Remove(bxrm);
+                comboBox9.Items.Remove(pjflmc);
                 comboBox9.Refresh();
 				textBox16.Clear();
 			}
