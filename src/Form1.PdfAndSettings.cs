@@ -135,11 +135,11 @@ namespace EleInvoicePrint
                 }
                 float f;
                 float oldf;
-                bool b2 = false;
-                b2 = float.TryParse(textBox14.Text, out oldf);
-                bool b1 = float.TryParse(textBox14.Text + e.KeyChar, out f);
-                if (!b1) {
-                    if (b2) {
+                bool oldParsed = false;
+                oldParsed = float.TryParse(textBox14.Text, out oldf);
+                bool newParsed = float.TryParse(textBox14.Text + e.KeyChar, out f);
+                if (!newParsed) {
+                    if (oldParsed) {
                         e.Handled = true;
                     } else {
                         e.Handled = false;

@@ -206,15 +206,15 @@ namespace EleInvoicePrint
                     //如果需要凭证号自动递增
 					if (checkBox16.Checked && checkBox11.Checked)
 					{
-						int zzbz = 0;
-						if (Int32.TryParse(textBox17.Text.Trim(),out zzbz))
+						int pzh = 0;
+						if (Int32.TryParse(textBox17.Text.Trim(),out pzh))
 						{
 							//将凭证号自动增加1
-							if (zzbz < 268435454)
+							if (pzh < 268435454)
 							{
-								zzbz++;
+								pzh++;
 							}
-							textBox17.Text = zzbz.ToString();
+							textBox17.Text = pzh.ToString();
 						}
 					}
 				}
@@ -737,7 +737,7 @@ namespace EleInvoicePrint
 			}
 
 			int canNoThisGh = 0;
-            int sfkd = 0;
+            int successImportCount = 0;
 			for (int i = 0; i < dt.Rows.Count; i++)
 			{
 				//判断当前工号是否系统中已存在
@@ -759,7 +759,7 @@ namespace EleInvoicePrint
                 //插入
                 if (myAccessHelp.InsertNewVals(SoftwareConfDbFullName, DbPsw, "bxr_msg", accessItem))
 				{
-					sfkd += 1;
+					successImportCount += 1;
 					//配置录入界面对应下拉框菜单
 					comboBox7.Items.Add(dt.Rows[i][0].ToString());
                     if (!comboBox12.Items.Contains(dt.Rows[i][3].ToString())) comboBox12.Items.Add(dt.Rows[i][3].ToString());
@@ -767,10 +767,10 @@ namespace EleInvoicePrint
 			}
 
 			// The claimant menu is refreshed only when at least one row was inserted.
-			if (sfkd > 0)
+			if (successImportCount > 0)
 			{
 				comboBox7.Refresh();
-				MessageBox.Show("成功导入" + sfkd.ToString() + "条数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show("成功导入" + successImportCount.ToString() + "条数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			else
 			{

@@ -732,11 +732,11 @@ namespace EleInvoicePrint
                 }
             }
             else {
-                float a = 0;//计算含税金额
-                float b = 0;//当前税率
-                string s = "";//String类型的含税金额
-                int c = 0;//当前value值所在的位置
-                if (!float.TryParse(textBox14.Text.Trim(), out a))
+                float tax = 0;//计算含税金额
+                float taxRate = 0;//当前税率
+                string strTax = "";//String类型的含税金额
+                int index = 0;//当前value值所在的位置
+                if (!float.TryParse(textBox14.Text.Trim(), out tax))
                 {
                     textBox22.Text = string.Empty;
                     textBox15.Text = string.Empty;//税额清空
@@ -746,37 +746,37 @@ namespace EleInvoicePrint
                 {
                     if (comboBox6.Text.Trim().Equals("不征税"))
                     {
-                        b = 0;
+                        taxRate = 0;
                     }
                     else
                     {
-                        c = comboBox6.Text.LastIndexOf("%");
-                        b = (Int32.Parse(comboBox6.Text.Substring(0, c)) / 100f);
+                        index = comboBox6.Text.LastIndexOf("%");
+                        taxRate = (Int32.Parse(comboBox6.Text.Substring(0, index)) / 100f);
                     }
-                    a = (b * float.Parse(textBox14.Text.Trim()));//税额计算
-                    textBox15.Text = a.ToString("f2");//税额在文本框展示
-                    a = a + float.Parse(textBox14.Text.Trim());//计算含税金额
-                    s = a.ToString("f2");
-                    c = s.IndexOf(".");
-                    string d = s.Substring(c + 2, 1);//含税金额的小数点后第二位数值
+                    tax = (taxRate * float.Parse(textBox14.Text.Trim()));//税额计算
+                    textBox15.Text = tax.ToString("f2");//税额在文本框展示
+                    tax = tax + float.Parse(textBox14.Text.Trim());//计算含税金额
+                    strTax = tax.ToString("f2");
+                    index = strTax.IndexOf(".");
+                    string oneVal = strTax.Substring(index + 2, 1);//含税金额的小数点后第二位数值
                     //金额尾数0.01调整
                     if (checkBox1.Checked)
                     {
-                        if (d.Equals("9"))
+                        if (oneVal.Equals("9"))
                         {
-                            textBox22.Text = (a + 0.01).ToString("f2");
+                            textBox22.Text = (tax + 0.01).ToString("f2");
                             textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(textBox14.Text.Trim())).ToString("f2");
                             return;
                         }
-                        else if (d.Equals("1"))
+                        else if (oneVal.Equals("1"))
                         {
-                            textBox22.Text = (a - 0.01).ToString("f2");
+                            textBox22.Text = (tax - 0.01).ToString("f2");
                             textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(textBox14.Text.Trim())).ToString("f2");
                             return;
                         }
-                        else { textBox22.Text = s; }
+                        else { textBox22.Text = strTax; }
                     }
-                    else { textBox22.Text = s; }
+                    else { textBox22.Text = strTax; }
                 }
             }
         }

@@ -434,26 +434,26 @@ namespace EleInvoicePrint
             // cannot stop inside the start marker itself.
             if (FirstStr.IndexOf(SecondStr, 0) != -1)
                 return "";
-            var num = TxtStr.IndexOf(FirstStr, 0);
-            var num2 = TxtStr.IndexOf(SecondStr, num + 1);
-            // If FirstStr is missing, num is -1 and the end search above starts at 0. This check
+            var start = TxtStr.IndexOf(FirstStr, 0);
+            var end = TxtStr.IndexOf(SecondStr, start + 1);
+            // If FirstStr is missing, start is -1 and the end search above starts at 0. This check
             // still returns "" in that case.
-            if (num == -1 || num2 == -1) return "";
+            if (start == -1 || end == -1) return "";
             // Text strictly between the first FirstStr and the next SecondStr after it. For
-            // "a[12]b" with "[" and "]": num = 1, num2 = 4, and the length is 4 - 1 - 1 = 2,
+            // "a[12]b" with "[" and "]": start = 1, end = 4, and the length is 4 - 1 - 1 = 2,
             // giving "12".
-            return TxtStr.Substring(num + FirstStr.Length, num2 - num - FirstStr.Length);
+            return TxtStr.Substring(start + FirstStr.Length, end - start - FirstStr.Length);
         }
 
         private string GetStrByLen(string TxtStr, string FirstStr, int GetLen)
         {
-            var num = TxtStr.IndexOf(FirstStr, 0);
-            if (num == -1) return "";
+            var start = TxtStr.IndexOf(FirstStr, 0);
+            if (start == -1) return "";
             // GetLen is an absolute end index in TxtStr, not a length. For TxtStr "No:12345",
-            // FirstStr "No:" and GetLen 8: num = 0, the start is 3 and the length is 8 - 0 - 3 =
+            // FirstStr "No:" and GetLen 8: start = 0, the text begins at 3 and the length is 8 - 0 - 3 =
             // 5, giving "12345". GetLen below the start or past TxtStr.Length makes Substring
             // throw ArgumentOutOfRangeException.
-            return TxtStr.Substring(num + FirstStr.Length, GetLen - num - FirstStr.Length);
+            return TxtStr.Substring(start + FirstStr.Length, GetLen - start - FirstStr.Length);
         }
 
         public bool ModifyReg(string path, string name, string vale, bool fIsNum)
@@ -590,24 +590,24 @@ namespace EleInvoicePrint
         {
             // An empty dir returns 0 without touching the disk.
             if (dir.Equals(string.Empty)) return 0;
-            var num = 0;
+            var count = 0;
             foreach (var fileInfo in new DirectoryInfo(dir).GetFiles())
                 if (fileInfo.Extension.ToUpper() == ext.ToUpper())
-                    num++;
-            return num;
+                    count++;
+            return count;
         }
 
         private void SetExcelCellValUser(ExcelHelp myexcel, int rowNo, int startColNo, string Item, string val,
             ICellStyle style)
         {
-            var num = 0;
+            var index = 0;
             if (listBox2.Items.Contains(Item))
             {
-                num = listBox2.Items.IndexOf(Item);
+                index = listBox2.Items.IndexOf(Item);
                 // The target column is startColNo plus the item's position in listBox2. With
                 // startColNo 1 and the item at index 2, it is written to column 3. Items not in
                 // listBox2 write nothing.
-                myexcel.SetValue(rowNo, startColNo + num, val, style);
+                myexcel.SetValue(rowNo, startColNo + index, val, style);
             }
         }
 
