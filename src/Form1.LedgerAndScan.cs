@@ -17,22 +17,22 @@ namespace EleInvoicePrint
         #region 二级菜单栏
         private void button21_Click(object sender, EventArgs e)
         {
-            //第一步：创建工作
+            //创建工作
             QueryInvoiceInfoFromDbBgWorker = new BackgroundWorker();
-            //第二步：把想后台做的事情放进去
+            //把想后台做的事情放进去
             if (!QueryInvoiceInfoFromDbBgWorker.IsBusy)
             {
                 button21.Enabled = false;
-                //第二步：设置可以取消
+                //设置可以取消
                 QueryInvoiceInfoFromDbBgWorker.WorkerSupportsCancellation = true;
                 //设置可进行报告进度
                 QueryInvoiceInfoFromDbBgWorker.WorkerReportsProgress = true;
-                //第三步：给后台工作绑定更新界面的方法
+                //给后台工作绑定更新界面的方法
                 QueryInvoiceInfoFromDbBgWorker.DoWork
                                 += new DoWorkEventHandler(QueryInvoiceInfoFromDbDoWork);
                 QueryInvoiceInfoFromDbBgWorker.ProgressChanged
                                 += new ProgressChangedEventHandler(QueryInvoiceInfoFromDbProgressChanged);
-                //第四步：当后台工作执行完成的时候（包括正常的和非正常的结束都会执行这个方法）
+                //当后台工作执行完成的时候（包括正常的和非正常的结束都会执行这个方法）
                 QueryInvoiceInfoFromDbBgWorker.RunWorkerCompleted
                                 += new RunWorkerCompletedEventHandler(QueryInvoiceInfoFromDbCompleted);
                 QueryInvoiceInfoFromDbBgWorker.RunWorkerAsync();
