@@ -185,7 +185,6 @@ namespace EleInvoicePrint
             this.textBox9.Clear();
             this.textBox11.Clear();
             this.comboBox10.Text = string.Empty;
-            this.textBox11.Clear();
             this.textBox12.Clear();
             this.textBox30.Clear();
             this.textBox34.Clear();
@@ -363,7 +362,7 @@ namespace EleInvoicePrint
             {
                 selRows--;
                 multItem = new AccessMultItems();
-                multItem.name = "fphm"; ;
+                multItem.name = "fphm";
                 // Cells[3] is the invoice number column. Every row with that number is deleted,
                 // not just the one shown.
                 multItem.val = this.dataGridView1.SelectedRows[selRows].Cells[3].Value.ToString().Trim();
@@ -586,7 +585,7 @@ namespace EleInvoicePrint
                         myAccessHelp = new AccessHelp();
                         DataSet ds = new DataSet();
                         AccessMultItems multItem = new AccessMultItems();
-                        multItem.name = "fphm"; ;
+                        multItem.name = "fphm";
                         multItem.val = this.textBox13.Text.Trim();
                         multItem.fFuzzyQuery = false;
                         // The duplicate check matches only on invoice number (fphm), exactly, not

@@ -47,7 +47,6 @@ namespace EleInvoicePrint
             button45_Click(null, null);
 
             string strUrl_WeChat2 = "http://wpa.qq.com/msgrd?v=3&uin=100000001&site=qq&menu=yes";
-            new BarcodeHelper();
             pictureBox3.Image = BarcodeHelper.Generate1(strUrl_WeChat2, pictureBox3.Width, pictureBox3.Height);
 
             #region new auth

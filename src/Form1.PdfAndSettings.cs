@@ -196,7 +196,6 @@ namespace EleInvoicePrint
         private void button45_Click(object sender, EventArgs e)
         {
             string str = "http://wpa.qq.com/msgrd?v=3&uin=123456789&site=qq&menu=yes";
-            DemoQrCode.BarcodeHelper bh = new DemoQrCode.BarcodeHelper();
             this.pictureBox1.Image = DemoQrCode.BarcodeHelper.Generate1(str, this.pictureBox1.Width, this.pictureBox1.Height);
         }
         

@@ -238,7 +238,7 @@ namespace EleInvoicePrint
                 myAccessHelp = null;
                 return;
             }
-            if (!myAccessHelp.MatchItemValue(SoftwareConfDbFullName, DbPsw, "userMsg", "userNo", textBox36.Text.Trim().ToString()))
+            if (!myAccessHelp.MatchItemValue(SoftwareConfDbFullName, DbPsw, "userMsg", "userNo", textBox36.Text.Trim()))
             {
                 MessageBox.Show("无法查询到当前工号所对应的员工信息！\r\n"+"工号不能修改！！",
                         "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
