@@ -123,7 +123,7 @@ namespace EleInvoicePrint
         {
             //只允许键入数字
             if (e.KeyChar < '0' || e.KeyChar > '9') {
-                if (e.KeyChar != 8 && e.KeyChar != '.') //允许输入一个小数点且只能是一个
+                if (e.KeyChar != '\b' && e.KeyChar != '.') //允许输入一个小数点且只能是一个
                 {
                     e.Handled = true;
                 }

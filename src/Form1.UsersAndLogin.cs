@@ -710,7 +710,7 @@ namespace EleInvoicePrint
         private void textBox5_KeyUp(object sender, KeyEventArgs e)
         {
 
-            if (!opUserMsg.fmanInputPermission && e.KeyValue != 13)
+            if (!opUserMsg.fmanInputPermission && e.KeyCode != Keys.Enter)
             {
                 textBox5.Text = string.Empty;
                 MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！",
@@ -724,7 +724,7 @@ namespace EleInvoicePrint
         {//不含税额自动计算类目；
             if (!opUserMsg.fmanInputPermission)
             {
-                if (e.KeyValue != 13) {
+                if (e.KeyCode != Keys.Enter) {
                     MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！",
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     textBox14.Text = string.Empty;
@@ -783,7 +783,7 @@ namespace EleInvoicePrint
 
         private void textBox13_KeyUp(object sender, KeyEventArgs e)
         {
-            if (!opUserMsg.fmanInputPermission && e.KeyValue != 13)
+            if (!opUserMsg.fmanInputPermission && e.KeyCode != Keys.Enter)
             {
                 MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！",
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -794,7 +794,7 @@ namespace EleInvoicePrint
 
         private void textBox23_KeyUp(object sender, KeyEventArgs e)
         {
-            if (!opUserMsg.fmanInputPermission && e.KeyValue != 13)
+            if (!opUserMsg.fmanInputPermission && e.KeyCode != Keys.Enter)
             {
                 MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！",
                     "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -805,7 +805,7 @@ namespace EleInvoicePrint
 
         private void textBox28_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 button35_Click(null, null);
             }
